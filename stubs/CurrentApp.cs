@@ -1,5 +1,4 @@
-// Stand-in for the phone's store: it refuses every purchase as unpaid until Paid is set.
-using System;
+// Stand-in for the phone's store: it refuses purchases as unpaid until Paid is set.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -23,9 +22,12 @@ namespace Windows.ApplicationModel.Store
 
         public static Task RequestProductPurchaseAsync(string productId, bool includeReceipt)
         {
-            if (!Paid) throw new InvalidOperationException("Unpaid");
+            if (!Paid) throw new System.InvalidOperationException("Unpaid");
             LicenseInformation.ProductLicenses[productId].IsActive = true;
             return Task.CompletedTask;
         }
+
+        public static void ReportProductFulfillment(string productId) =>
+            LicenseInformation.ProductLicenses[productId].IsActive = false;
     }
 }

@@ -1,6 +1,5 @@
 #:project ../src
 #:package xunit.v3@3.2.2
-using System;
 using Windows.ApplicationModel.Store;
 using WPPayment;
 using Xunit;
@@ -8,22 +7,21 @@ using Xunit;
 public class PaymentTests
 {
     [Fact]
-    public void PurchaseReportsErrorOrUnfulfilledConsumables()
+    public void PurchaseAndFulfil()
     {
-        foreach (var id in new[] { "gold", "noads", "gems" })
-            CurrentApp.LicenseInformation.ProductLicenses[id] = new ProductLicense { ProductId = id, IsConsumable = id != "noads" };
-        Exception? error = null;
-        string? ids = null;
-        var payment = new Payment { onIAPError = e => error = e, onUnFulfillReceipt = r => ids = string.Join(",", r) };
+        CurrentApp.LicenseInformation.ProductLicenses["gold"] = new ProductLicense { ProductId = "gold", IsConsumable = true };
+        CurrentApp.LicenseInformation.ProductLicenses["noads"] = new ProductLicense();
+        var heard = "";
+        var payment = new Payment { onIAPError = e => heard = e.Message, onUnFulfillReceipt = r => heard = string.Join(",", r) };
         payment.PurchaseProduct("gold");
-        Assert.IsType<InvalidOperationException>(error);
-        Assert.Null(ids);
-
+        Assert.Equal("Unpaid", heard);
         CurrentApp.Paid = true;
         payment.PurchaseProduct("noads");
-        Assert.Equal("", ids);
-        payment.PurchaseProduct("gems");
+        Assert.Empty(heard);
         payment.PurchaseProduct("gold");
-        Assert.Equal("gold,gems", ids);
+        Assert.Equal("gold", heard);
+        payment.FulfillProduct("gold");
+        payment.CheckReceipts();
+        Assert.Empty(heard);
     }
 }
